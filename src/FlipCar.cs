@@ -1,0 +1,23 @@
+using UnityEngine;
+
+[System.Serializable]
+public class FlipCar : MonoBehaviour
+{
+	
+	public FlipCar () {}
+
+	/// <summary>
+	/// Only objects tagged Vehicle are turned; anything else passes through.
+	/// </summary>
+	public virtual void OnTriggerEnter(Collider other)
+	{
+		if(other.tag == "Vehicle")
+		{
+			var startRotation = other.transform.rotation;
+			var newYValue = 180;
+			
+			startRotation.y = newYValue;
+			other.transform.rotation = startRotation;
+		}
+	}
+}
