@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// Each test starts from an empty scene and the game's static state as it is when the game starts.
+public abstract class GameTest
+{
+	static readonly Dictionary<FieldInfo, object> initial = Snapshot();
+
+	protected GameTest()
+	{
+		Engine.Reset();
+		foreach (KeyValuePair<FieldInfo, object> field in initial)
+		{
+			field.Key.SetValue(null, field.Value);
+		}
+	}
+
+	static Dictionary<FieldInfo, object> Snapshot()
+	{
+		var fields = new Dictionary<FieldInfo, object>();
+		foreach (Type type in typeof(Controller).Assembly.GetTypes())
+		{
+			foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+			{
+				if (!field.IsLiteral && !field.IsInitOnly)
+				{
+					fields[field] = field.GetValue(null);
+				}
+			}
+		}
+		return fields;
+	}
+
+	// A scene object with the given components.
+	protected static GameObject Make(string name, params Type[] components)
+	{
+		return Fill(new GameObject(name), components);
+	}
+
+	protected static GameObject Prefab(string name, params Type[] components)
+	{
+		return Fill(Engine.Prefab(name), components);
+	}
+
+	static GameObject Fill(GameObject item, Type[] components)
+	{
+		MethodInfo add = typeof(GameObject).GetMethod("AddComponent");
+		foreach (Type type in components)
+		{
+			add.MakeGenericMethod(type).Invoke(item, null);
+		}
+		return item;
+	}
+
+	protected static GameObject Child(GameObject parent, string name, params Type[] components)
+	{
+		GameObject child = Fill(new GameObject(name), components);
+		child.transform.parent = parent.transform;
+		return child;
+	}
+
+	// A GUI element of 100 x 50 pixels centred on its viewport position.
+	protected static GameObject Element(string name, float x, float y, params Type[] components)
+	{
+		GameObject item = Make(name, components);
+		item.transform.position = new Vector3(x, y, 0);
+		item.GetComponent<GUIElement>().pixelInset = new Rect(-50, -25, 100, 50);
+		return item;
+	}
+
+	// A mouse-up on the centre of a GUI element, delivered in the next frame.
+	protected static void ClickOn(GameObject element)
+	{
+		Vector3 at = element.transform.position;
+		Engine.Click(new Vector3(at.x * Screen.width, at.y * Screen.height, 0));
+		Engine.Step(0.02f);
+	}
+
+	// What the game writes while the action runs.
+	protected static string Output(Action action)
+	{
+		TextWriter before = Console.Out;
+		var written = new StringWriter();
+		Console.SetOut(written);
+		try
+		{
+			action();
+		}
+		finally
+		{
+			Console.SetOut(before);
+		}
+		return written.ToString();
+	}
+}
