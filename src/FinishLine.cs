@@ -24,8 +24,8 @@ public class FinishLine : MonoBehaviour {
 			if (! GamePlayController.scoreTable ) {
 				GamePlayController.scoreTable = true;
 				clone = (GameObject) Instantiate(scoreTable);
+				clone.SendMessage("Finished", SendMessageOptions.DontRequireReceiver);
 			}
-			clone.SendMessage("Finished", SendMessageOptions.DontRequireReceiver);
 		}
 	}
 

@@ -82,6 +82,46 @@ public abstract class GameTest
 		Engine.Step(0.02f);
 	}
 
+	// A trigger message to the receiver about the other object's collider, as the physics engine sends it.
+	protected static void Touch(GameObject receiver, GameObject other, string message = "OnTriggerEnter")
+	{
+		receiver.SendMessage(message, other.GetComponent<Collider>(), SendMessageOptions.DontRequireReceiver);
+	}
+
+	protected static GameObject Tagged(string name, string tag, params Type[] components)
+	{
+		GameObject item = Make(name, components);
+		item.tag = tag;
+		return item;
+	}
+
+	// A score table prefab whose wordings are prefabs named after its fields.
+	protected static GameObject ScoreTablePrefab()
+	{
+		GameObject table = Prefab("ScoreTable", typeof(AudioSource), typeof(ScoreTable));
+		foreach (FieldInfo field in typeof(ScoreTable).GetFields())
+		{
+			if (field.FieldType == typeof(GameObject))
+			{
+				field.SetValue(table.GetComponent<ScoreTable>(), Prefab(field.Name));
+			}
+		}
+		return table;
+	}
+
+	// The objects every level holds; returns the player.
+	protected static GameObject Level()
+	{
+		GameObject table = ScoreTablePrefab();
+		Make("Siren");
+		Make("AccelerationScore");
+		Make("GUIScoreController", typeof(GUIScoreController));
+		GameObject player = Tagged("Player", "Player", typeof(Rigidbody), typeof(Collider), typeof(AudioSource), typeof(PlayerCar));
+		player.GetComponent<PlayerCar>().scoreTable = table;
+		Make("GamePlayController", typeof(GamePlayController)).GetComponent<GamePlayController>().scoreTableObject = table;
+		return player;
+	}
+
 	// What the game writes while the action runs.
 	protected static string Output(Action action)
 	{
