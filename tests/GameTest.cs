@@ -50,10 +50,9 @@ public abstract class GameTest
 
 	static GameObject Fill(GameObject item, Type[] components)
 	{
-		MethodInfo add = typeof(GameObject).GetMethod("AddComponent");
 		foreach (Type type in components)
 		{
-			add.MakeGenericMethod(type).Invoke(item, null);
+			item.AddComponent(type);
 		}
 		return item;
 	}

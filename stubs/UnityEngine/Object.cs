@@ -51,6 +51,18 @@ namespace UnityEngine
 			}
 		}
 
+		// The components of that type on live scene objects.
+		public static Object[] FindObjectsOfType (Type type)
+		{
+			var found = new List<Object> ();
+			foreach (GameObject item in Engine.objects) {
+				if (item.live) {
+					found.AddRange (item.components.FindAll (type.IsInstanceOfType));
+				}
+			}
+			return found.ToArray ();
+		}
+
 		public static void Destroy (Object obj)
 		{
 			if (obj is GameObject) {
@@ -89,9 +101,14 @@ namespace UnityEngine
 			Engine.objects.Add (this);
 		}
 
-		public T AddComponent<T> () where T : Component, new()
+		public T AddComponent<T> () where T : Component
 		{
-			T component = new T ();
+			return (T)AddComponent (typeof(T));
+		}
+
+		public Component AddComponent (Type type)
+		{
+			var component = (Component)Activator.CreateInstance (type);
 			component.owner = this;
 			components.Add (component);
 			return component;
