@@ -114,11 +114,37 @@ public abstract class GameTest
 		GameObject table = ScoreTablePrefab();
 		Make("Siren");
 		Make("AccelerationScore");
+		Make("PoliceOfficer");
 		Make("GUIScoreController", typeof(GUIScoreController));
 		GameObject player = Tagged("Player", "Player", typeof(Rigidbody), typeof(Collider), typeof(AudioSource), typeof(PlayerCar));
 		player.GetComponent<PlayerCar>().scoreTable = table;
 		Make("GamePlayController", typeof(GamePlayController)).GetComponent<GamePlayController>().scoreTableObject = table;
 		return player;
+	}
+
+	// The loading screen prefab with its level, time and criminals texts.
+	protected static GameObject LoadingScreen()
+	{
+		GameObject screen = Prefab("BackGroundLoading", typeof(BackGroundLoading));
+		BackGroundLoading loading = screen.GetComponent<BackGroundLoading>();
+		loading.levelShow = Prefab("LevelShow", typeof(GUIText), typeof(LoadingLevelShow));
+		loading.time = Prefab("TimeShow", typeof(GUIText), typeof(LoadingTime));
+		loading.minScore = Prefab("CriminalsShow", typeof(GUIText), typeof(LoadingCriminalsNumberShow));
+		return screen;
+	}
+
+	// A gun firing the bullet prefab, with its three muzzle flares.
+	protected static GameObject Gun(string name, GameObject bullet)
+	{
+		GameObject gun = Make(name, typeof(AudioSource), typeof(BulletEmitter));
+		gun.GetComponent<BulletEmitter>().bullet1 = bullet;
+		gun.GetComponent<BulletEmitter>().bulletFlare = new[] { Prefab("Flare", typeof(ShootingFlare)), Prefab("Flare", typeof(ShootingFlare)), Prefab("Flare", typeof(ShootingFlare)) };
+		return gun;
+	}
+
+	protected static string Text(string name)
+	{
+		return GameObject.Find(name).GetComponent<GUIText>().text;
 	}
 
 	// What the game writes while the action runs.
