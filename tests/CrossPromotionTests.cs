@@ -82,4 +82,19 @@ public class CrossPromotionTests : GameTest, IDisposable
 		Engine.Step(0.02f);
 		Assert.Null(GameObject.Find("Banner"));
 	}
+
+	[Fact]
+	public void EntryPromotionOutlivesLevelLoadsAndAllowsShowingAfter8s()
+	{
+		Make("CrossPromotion", typeof(Entry_CrossPromotion));
+		Make("Menu");
+		Engine.Run(1);
+		Application.LoadLevel("Level01");
+		Engine.Step(0.02f);
+		Assert.Null(GameObject.Find("Menu"));
+		Assert.NotNull(GameObject.Find("CrossPromotion"));
+		Assert.False(Entry_CrossPromotion.canShow);
+		Engine.Run(7.1f);
+		Assert.True(Entry_CrossPromotion.canShow);
+	}
 }

@@ -63,6 +63,48 @@ public class LevelEndTests : GameTest
 		Assert.Equal(1, Controller.level);
 		Assert.Null(GameObject.Find("levelComplete(Clone)"));
 	}
+
+	[Fact]
+	public void FinishLineCompletesTheLevelOnce()
+	{
+		Controller.level = 1;
+		Controller.time = 90;
+		GameObject player = Level();
+		GameObject finish = Make("FinishLine", typeof(Collider), typeof(FinishLine));
+		finish.GetComponent<FinishLine>().scoreTable = player.GetComponent<PlayerCar>().scoreTable;
+		Engine.Step(0.02f);
+		Touch(finish, player);
+		Touch(finish, player);
+		Engine.Run(0.5f);
+		Assert.Equal(2, Controller.level);
+		Assert.False(Controller.canPlay);
+		Assert.False(Controller.showButtons);
+		Assert.NotNull(GameObject.Find("levelComplete(Clone)"));
+		Assert.NotNull(GameObject.Find("nextLevel(Clone)"));
+		Engine.Run(2);
+		Assert.Equal(90, Controller.time);
+	}
+
+	[Fact]
+	public void SkidSoundsOnHardTiltAtSpeedOnly()
+	{
+		Controller.canPlay = true;
+		GameObject player = Make("Player", typeof(Rigidbody), typeof(PlayerCar));
+		player.GetComponent<Rigidbody>().velocity = new Vector3(0, 0, 45);
+		AudioSource skid = Make("Skid", typeof(AudioSource), typeof(SkidController)).GetComponent<AudioSource>();
+		Input.acceleration = new Vector3(0, 0.2f, 0);
+		Engine.Step(0.02f);
+		Assert.True(skid.isPlaying);
+		Input.acceleration = new Vector3(0, 0.05f, 0);
+		Engine.Step(0.02f);
+		Assert.False(skid.isPlaying);
+		Input.acceleration = new Vector3(0, -0.2f, 0);
+		Engine.Step(0.02f);
+		Assert.True(skid.isPlaying);
+		player.GetComponent<Rigidbody>().velocity = new Vector3(0, 0, 30);
+		Engine.Step(0.02f);
+		Assert.False(skid.isPlaying);
+	}
 }
 
 public class ScoreTests : GameTest
