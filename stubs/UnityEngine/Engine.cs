@@ -122,6 +122,7 @@ namespace UnityEngine
 		static void Remove (GameObject item)
 		{
 			item.destroyed = true;
+			item.transform.Attach (null);
 			objects.Remove (item);
 			coroutines.RemoveAll (coroutine => coroutine.owner.gameObject == item);
 			foreach (Transform child in item.transform.children.ToArray ()) {
