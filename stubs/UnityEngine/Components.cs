@@ -12,7 +12,6 @@ namespace UnityEngine
 	public class AudioSource : Behaviour
 	{
 		public bool isPlaying;
-		public AudioClip lastOneShot;
 
 		public void Play ()
 		{
@@ -26,7 +25,6 @@ namespace UnityEngine
 
 		public void PlayOneShot (AudioClip clip)
 		{
-			lastOneShot = clip;
 		}
 	}
 

@@ -64,7 +64,7 @@ namespace UnityEngine
 
 		public static bool Button (Rect position, Texture image)
 		{
-			return Input.mouseUp && position.Contains (new Vector3 (Input.mousePosition.x, Screen.height - Input.mousePosition.y));
+			return Input.mouseUp && position.Contains (new Vector3 (Input.mousePosition.x, Screen.height - Input.mousePosition.y, 0));
 		}
 
 		public static bool Button (Rect position, string text, GUIStyle style)

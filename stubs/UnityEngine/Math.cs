@@ -18,10 +18,6 @@ namespace UnityEngine
 			this.z = z;
 		}
 
-		public Vector3 (float x, float y) : this (x, y, 0)
-		{
-		}
-
 		public float magnitude { get { return (float)Math.Sqrt (x * x + y * y + z * z); } }
 
 		public static Vector3 operator + (Vector3 a, Vector3 b)
@@ -32,11 +28,6 @@ namespace UnityEngine
 		public static Vector3 operator - (Vector3 a, Vector3 b)
 		{
 			return new Vector3 (a.x - b.x, a.y - b.y, a.z - b.z);
-		}
-
-		public override string ToString ()
-		{
-			return string.Format ("({0:F1}, {1:F1}, {2:F1})", x, y, z);
 		}
 	}
 
