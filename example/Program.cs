@@ -28,13 +28,13 @@ public static class Program
 		PlayerPrefs.SetInt ("TotalMoney", 3000);
 		BuildMenu ();
 		Run (0.1f);
-		Say ("Menu: saved money " + Controller.totalMoney + ", sound " + Controller.sound);
+		Say ("Menu: saved money " + Controller.totalMoney + ", sound " + Controller.sound + ", music playing " + Playing ("MusicPlayer"));
 		Click (GameObject.Find ("ButtonSound"));
 		Step ();
-		Say ("Sound button: sound " + Controller.sound + ", sound-off icon shown " + GameObject.Find ("ButtonSoundNo").GetComponent<GUITexture> ().enabled);
+		Say ("Sound button: sound " + Controller.sound + ", sound-off icon shown " + GameObject.Find ("ButtonSoundNo").GetComponent<GUITexture> ().enabled + ", music playing " + Playing ("MusicPlayer"));
 		Click (GameObject.Find ("ButtonSound"));
 		Step ();
-		Say ("Sound button: sound " + Controller.sound + ", sound-off icon shown " + GameObject.Find ("ButtonSoundNo").GetComponent<GUITexture> ().enabled);
+		Say ("Sound button: sound " + Controller.sound + ", sound-off icon shown " + GameObject.Find ("ButtonSoundNo").GetComponent<GUITexture> ().enabled + ", music playing " + Playing ("MusicPlayer"));
 
 		// Choosing the car is not in these scripts: the menu's car chooser sets Controller.player.
 		Controller.player = 2;
@@ -59,7 +59,7 @@ public static class Program
 	static void BuildMenu ()
 	{
 		Make ("Controller", typeof(Controller));
-		Make ("MusicPlayer");
+		Make ("MusicPlayer", typeof(AudioSource), typeof(MusicPlayer));
 		Element ("ButtonSound", 0.1f, 0.9f, typeof(ButtonSound));
 		Element ("ButtonSoundNo", 0.1f, 0.9f, typeof(ButtonSoundNo));
 		Element ("ButtonBuy", 0.5f, 0.1f, typeof(AudioSource), typeof(ButtonBuy)).GetComponent<ButtonBuy> ().NotEnough = Prefab ("NotEnough");
@@ -100,6 +100,8 @@ public static class Program
 		watched ["player life"] = () => GameObject.Find ("Player").GetComponent<PlayerCar> ().life.ToString ();
 		watched ["criminals left"] = () => GamePlayController.criminal.ToString ();
 		Say ("Level 1: " + Controller.time + " s, " + Controller.criminal + " criminals");
+		Step ();
+		Say ("Level 1 started: music playing " + Playing ("MusicPlayer") + ", siren sounding " + Playing ("Siren"));
 		speed = 60;
 		Drive (3);
 		// The fire button is not in these scripts: it sends CanShoot to the object named BulletEmitter.
@@ -129,9 +131,9 @@ public static class Program
 	static void BuildLevel ()
 	{
 		GameObject table = ScoreTablePrefab ();
-		Make ("Siren");
+		Make ("Siren", typeof(AudioSource), typeof(Siren));
 		Make ("AccelerationScore");
-		Make ("MusicPlayer");
+		Make ("MusicPlayer", typeof(AudioSource), typeof(MusicPlayer));
 		Make ("PoliceOfficer");
 		Make ("GUIScoreController", typeof(GUIScoreController));
 		Make ("GamePlayController", typeof(GamePlayController)).GetComponent<GamePlayController> ().scoreTableObject = table;
@@ -237,7 +239,7 @@ public static class Program
 	{
 		Say ("Level complete: level " + Controller.level + (GameObject.Find ("LevelComplete(Clone)") != null ? ", level-complete shown" : ""));
 		Run (1);
-		Say ("Score table: score " + Text ("Score") + ", max speed " + Text ("MaxSpeed") + ", lives x 1000 " + Text ("Lives") + ", total money " + Text ("TotalMoney") + " (saved " + PlayerPrefs.GetInt ("TotalMoney") + ")");
+		Say ("Score table: score " + Text ("Score") + ", max speed " + Text ("MaxSpeed") + ", lives x 1000 " + Text ("Lives") + ", total money " + Text ("TotalMoney") + " (saved " + PlayerPrefs.GetInt ("TotalMoney") + "), siren sounding " + Playing ("Siren"));
 		Click (GameObject.Find ("NextLevelButton"));
 		Run (0.1f);
 		Say ("Next level: loading screen shows level " + Text ("LevelShow(Clone)") + ", time " + Text ("TimeShow(Clone)") + ", criminals " + Text ("CriminalsShow(Clone)"));
@@ -368,6 +370,11 @@ public static class Program
 	static string Text (string name)
 	{
 		return GameObject.Find (name).GetComponent<GUIText> ().text;
+	}
+
+	static bool Playing (string name)
+	{
+		return GameObject.Find (name).GetComponent<AudioSource> ().isPlaying;
 	}
 
 	static void Say (string line)

@@ -112,7 +112,7 @@ public abstract class GameTest
 	protected static GameObject Level()
 	{
 		GameObject table = ScoreTablePrefab();
-		Make("Siren");
+		Make("Siren", typeof(AudioSource), typeof(Siren));
 		Make("AccelerationScore");
 		Make("PoliceOfficer");
 		Make("GUIScoreController", typeof(GUIScoreController));

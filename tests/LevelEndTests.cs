@@ -73,6 +73,8 @@ public class LevelEndTests : GameTest
 		GameObject finish = Make("FinishLine", typeof(Collider), typeof(FinishLine));
 		finish.GetComponent<FinishLine>().scoreTable = player.GetComponent<PlayerCar>().scoreTable;
 		Engine.Step(0.02f);
+		AudioSource siren = GameObject.Find("Siren").GetComponent<AudioSource>();
+		Assert.True(siren.isPlaying);
 		Touch(finish, player);
 		Touch(finish, player);
 		Engine.Run(0.5f);
@@ -81,7 +83,9 @@ public class LevelEndTests : GameTest
 		Assert.False(Controller.showButtons);
 		Assert.NotNull(GameObject.Find("levelComplete(Clone)"));
 		Assert.NotNull(GameObject.Find("nextLevel(Clone)"));
-		Engine.Run(2);
+		Engine.Run(0.6f);
+		Assert.False(siren.isPlaying);
+		Engine.Run(1.4f);
 		Assert.Equal(90, Controller.time);
 	}
 

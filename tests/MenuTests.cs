@@ -38,16 +38,23 @@ public class MenuTests : GameTest
 	[Fact]
 	public void SoundButtonTurnsMusicOffAndOnWithItsIcon()
 	{
-		Make("MusicPlayer");
+		AudioSource music = Make("MusicPlayer", typeof(AudioSource), typeof(MusicPlayer)).GetComponent<AudioSource>();
 		GameObject sound = Element("ButtonSound", 0.1f, 0.9f, typeof(GUITexture), typeof(ButtonSound));
 		GameObject icon = Make("ButtonSoundNo", typeof(GUITexture), typeof(ButtonSoundNo));
 		Engine.Step(0.02f);
+		Assert.True(music.isPlaying);
 		Assert.False(icon.GetComponent<GUITexture>().enabled);
 		ClickOn(sound);
 		Assert.Equal(0, Controller.sound);
+		Assert.False(music.isPlaying);
 		Assert.True(icon.GetComponent<GUITexture>().enabled);
+
+		AudioSource startedWhileOff = Make("MusicPlayer", typeof(AudioSource), typeof(MusicPlayer)).GetComponent<AudioSource>();
+		Engine.Step(0.02f);
+		Assert.False(startedWhileOff.isPlaying);
 		ClickOn(sound);
 		Assert.Equal(1, Controller.sound);
+		Assert.True(music.isPlaying);
 		Assert.False(icon.GetComponent<GUITexture>().enabled);
 	}
 
