@@ -116,15 +116,7 @@ public class BulletEmitter : MonoBehaviour
                 bulletPosition.y = this.transform.position.y;
                 emitted.transform.position = bulletPosition;
 
-                Quaternion bulletRotation = emitted.transform.rotation;
-                bulletRotation.x = this.transform.rotation.x;
-                emitted.transform.rotation = bulletRotation;
-                bulletRotation = emitted.transform.rotation;
-                bulletRotation.y = this.transform.rotation.y;
-                emitted.transform.rotation = bulletRotation;
-                bulletRotation = emitted.transform.rotation;
-                bulletRotation.z = this.transform.rotation.z;
-                emitted.transform.rotation = bulletRotation;
+                emitted.transform.rotation = this.transform.rotation;
 
                 // The int Range excludes its upper bound, so this picks index 0, 1 or 2.
                 // bulletFlare needs at least three entries.
@@ -142,9 +134,9 @@ public class BulletEmitter : MonoBehaviour
                 flarePosition.y = this.transform.position.y;
                 emitter.transform.position = flarePosition;
 
-                Quaternion flareRotation = emitter.transform.localRotation;
+                Vector3 flareRotation = emitter.transform.localEulerAngles;
                 flareRotation.y = 0f;
-                emitter.transform.localRotation = flareRotation;
+                emitter.transform.localEulerAngles = flareRotation;
                 this.time = 0f;
             }
             if (ammo == 0)

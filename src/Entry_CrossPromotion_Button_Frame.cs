@@ -48,7 +48,7 @@ public class Entry_CrossPromotion_Button_Frame : MonoBehaviour {							// the or
 	public virtual void Button () {
 		audio.Play();
 		Controller.showingQuestion = false;
-		string link = w.text;
+		string link = w != null && w.isDone ? w.text : null;
 		// Only absolute http or https links are opened. Any other text is ignored, and the banner
 		// still closes.
 		if(IsWebLink(link))

@@ -13,11 +13,11 @@ public class FlipCar : MonoBehaviour
 	{
 		if(other.tag == "Vehicle")
 		{
-			var startRotation = other.transform.rotation;
+			var startRotation = other.transform.eulerAngles;
 			var newYValue = 180;
 			
 			startRotation.y = newYValue;
-			other.transform.rotation = startRotation;
+			other.transform.eulerAngles = startRotation;
 		}
 	}
 }

@@ -52,7 +52,7 @@ public class Icon_CrossPromotion_Button : MonoBehaviour {									// the origina
 	public virtual void Button () {
 		audio.Play();
 		Controller.showingQuestion = false;
-		string link = w.text;
+		string link = w != null && w.isDone ? w.text : null;
 		// Only absolute http or https links are opened. The icon is not destroyed, so it can be
 		// tapped again.
 		if(IsWebLink(link))

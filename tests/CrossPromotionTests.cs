@@ -76,6 +76,17 @@ public class CrossPromotionTests : GameTest, IDisposable
 	}
 
 	[Fact]
+	public void TapBeforeTheDownloadsOpensNothingAndClosesOnlyTheBanner()
+	{
+		Serve(AppContext.BaseDirectory);
+		Child(Make("Banner"), "Frame", typeof(AudioSource), typeof(GUI_Texture_Multiplescreens), typeof(Entry_CrossPromotion_Button_Frame));
+		Make("Icon", typeof(AudioSource), typeof(GUI_Texture_Multiplescreens), typeof(Icon_CrossPromotion_Button));
+		Assert.DoesNotContain("OpenURL", Output(PressCentre));
+		Assert.Null(GameObject.Find("Banner"));
+		Assert.NotNull(GameObject.Find("Icon"));
+	}
+
+	[Fact]
 	public void DateCheckBeforeStartRemovesItsObject()
 	{
 		Make("Banner", typeof(CrossPromotion_DateCheck)).GetComponent<CrossPromotion_DateCheck>().startYear = DateTime.Now.Year + 1;

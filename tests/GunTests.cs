@@ -10,15 +10,24 @@ public class GunTests : GameTest
 		GameObject bullet = Prefab("Shot", typeof(Collider), typeof(Bullet));
 		GameObject gun = Gun("BulletEmitter", bullet);
 		gun.transform.position = new Vector3(0, 0, 1);
+		gun.transform.rotation = Quaternion.Euler(0, 90, 0);
+		foreach (GameObject flarePrefab in gun.GetComponent<BulletEmitter>().bulletFlare)
+		{
+			flarePrefab.transform.rotation = Quaternion.Euler(30, 0, 0);
+		}
 		Make("AmmoController", typeof(GUIText), typeof(AmmoController));
 		Controller.weapon = 1;
 		Engine.Step(0.02f);
 		gun.SendMessage("CanShoot");
 		Engine.Step(0.02f);
 		Assert.Equal("29", Text("AmmoController"));
-		Assert.Equal(gun.transform, GameObject.Find("Flare(Clone)").transform.parent);
+		Transform flare = GameObject.Find("Flare(Clone)").transform;
+		Assert.Equal(gun.transform, flare.parent);
+		Assert.Equal(30f, flare.localEulerAngles.x, 3);
+		Assert.Equal(0f, flare.localEulerAngles.y, 3);
 		Engine.Step(0.02f);
-		Assert.True(GameObject.Find("Bullet").transform.position.z > 1);
+		Assert.True(GameObject.Find("Bullet").transform.position.x > 0);
+		Assert.Equal(1f, GameObject.Find("Bullet").transform.position.z, 3);
 		Engine.Step(0.02f);
 		Assert.Null(GameObject.Find("Flare(Clone)"));
 

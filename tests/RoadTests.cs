@@ -83,6 +83,7 @@ public class RoadTests : GameTest
 		Assert.Equal(0f, car.GetComponent<Vehicles>().speed);
 
 		Touch(Make("Flip", typeof(Collider), typeof(FlipCar)), ahead);
+		Assert.Equal(180f, ahead.transform.eulerAngles.y, 3);
 		float z = ahead.transform.position.z;
 		Engine.Step(0.02f);
 		Assert.True(ahead.transform.position.z < z);

@@ -33,6 +33,11 @@ namespace UnityEngine
 			set { rotation = Quaternion.Euler (value.x, value.y, value.z); }
 		}
 
+		public Vector3 localEulerAngles {
+			get { return turn.eulerAngles; }
+			set { localRotation = Quaternion.Euler (value.x, value.y, value.z); }
+		}
+
 		// Setting the parent keeps the world position and rotation.
 		public Transform parent {
 			get { return up; }
