@@ -26,6 +26,6 @@ public class Bullet : MonoBehaviour
 	public virtual void Update()
 	{
 		// Moves 40 units per second along its local z.
-		transform.Translate(new Vector3((float)0, (float)0, (40 * Time.deltaTime)));
+		transform.Translate(new Vector3(0f, 0f, 40 * Time.deltaTime));
 	}
 }

@@ -22,6 +22,6 @@ public class BulletCriminal : MonoBehaviour
 
 	public virtual void Update()
 	{
-		transform.Translate(new Vector3((float)0, (float)0, (-30 * Time.deltaTime)));
+		transform.Translate(new Vector3(0f, 0f, -30 * Time.deltaTime));
 	}
 }

@@ -16,16 +16,16 @@ public class CrashDetectorCriminal : MonoBehaviour {
 	}
 
 	public virtual void OnTriggerStay ( Collider other  ) {
-		if (((Component)other).tag=="Player" ) {
+		if (other.tag=="Player" ) {
 			Vector3 parentPosition = this.transform.parent.position;
 			// The push is scaled by frame time, so contact moves the parent 20 units along x per
 			// second whatever the frame rate.
 			parentPosition.x = this.transform.parent.position.x+20*Time.deltaTime; // severidade da colis√£o
 			this.transform.parent.position = parentPosition;
 		}
-		if (((Component)other).tag=="RoadBlock" ) {
+		if (other.tag=="RoadBlock" ) {
 			// Destroys the whole parent vehicle, not just this detector.
-			UnityEngine.Object.Destroy(((Component)this.transform.parent).gameObject);
+			UnityEngine.Object.Destroy(this.transform.parent.gameObject);
 		}
 	}
 

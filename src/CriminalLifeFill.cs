@@ -12,7 +12,7 @@ public class CriminalLifeFill : MonoBehaviour {
 		yield return  new WaitForSeconds(1);
 		// Reads the vehicle's life one second in, from the CriminalVehicle two levels above this
 		// bar.
-		life = ((CriminalVehicle) ((Component)this.transform.parent.parent).GetComponent(typeof(CriminalVehicle))).life;
+		life = ((CriminalVehicle)this.transform.parent.parent.GetComponent(typeof(CriminalVehicle))).life;
 	}
 
 	/// <summary>

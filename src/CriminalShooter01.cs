@@ -22,7 +22,7 @@ public class CriminalShooter01 : MonoBehaviour {
 	/// </summary>
 	public virtual void Shoot () {
 		bulletEmitterCriminal.SendMessage("CanShoot", SendMessageOptions.DontRequireReceiver);
-		this.animation.Play(((Object)shoot).name);
+		this.animation.Play(shoot.name);
 			if (!this.audio.isPlaying) {
 			this.audio.Play();
 			}
@@ -33,7 +33,7 @@ public class CriminalShooter01 : MonoBehaviour {
 	/// </summary>
 	public virtual void Idle () {
 		bulletEmitterCriminal.SendMessage("CantShoot", SendMessageOptions.DontRequireReceiver);
-		this.animation.Play(((Object)idle).name);
+		this.animation.Play(idle.name);
 		this.audio.Stop();
 	}
 

@@ -20,7 +20,7 @@ public class CriminalVehicle : MonoBehaviour {
 	}
 
 	public virtual void Start () {
-		((Object)this.gameObject).name = "Criminal";
+		this.gameObject.name = "Criminal";
 		player = GameObject.Find("Player").transform;
 		var r = Random.Range(1, 4);
 		// A roll of 2 shifts the car 0.06 units to the left of its spawn x.

@@ -17,9 +17,9 @@ public class FinishLine : MonoBehaviour {
 	/// </summary>
 	public virtual void OnTriggerEnter ( Collider other  ) {
 		GameObject clone = default(GameObject);
-		if (((Component)other).tag=="Player" ) {
+		if (other.tag=="Player" ) {
 			accelerationScore.SendMessage("AccelerationEnd", SendMessageOptions.DontRequireReceiver);
-			((Component)other).SendMessage("Finished", SendMessageOptions.DontRequireReceiver);
+			other.SendMessage("Finished", SendMessageOptions.DontRequireReceiver);
 			// The shared flag ensures only one score table is created per run.
 			if (! GamePlayController.scoreTable ) {
 				GamePlayController.scoreTable = true;

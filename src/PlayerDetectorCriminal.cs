@@ -20,7 +20,7 @@ public class PlayerDetectorCriminal : MonoBehaviour {
 	public virtual void OnTriggerEnter ( Collider other  ) {
 		int r = Random.Range(1, 10);
 		if (r < 5 ) {
-			if (((Component)other).tag=="Player" ) {
+			if (other.tag=="Player" ) {
 			criminalShooter.SendMessage("Shoot", SendMessageOptions.DontRequireReceiver);
 			waitToShoot = 0;
 			}
@@ -28,7 +28,7 @@ public class PlayerDetectorCriminal : MonoBehaviour {
 	}
 
 	public virtual void OnTriggerStay ( Collider other  ) {
-		if (((Component)other).tag=="Player" ) {
+		if (other.tag=="Player" ) {
 			// The counter grows by 30 per second against a limit of 30, so a player staying in
 			// range is shot at about once a second.
 			waitToShoot = waitToShoot+30*Time.deltaTime;
@@ -40,7 +40,7 @@ public class PlayerDetectorCriminal : MonoBehaviour {
 	}
 
 	public virtual void OnTriggerExit ( Collider other  ) {
-		if (((Component)other).tag=="Player" ) {
+		if (other.tag=="Player" ) {
 			// Leaving the range returns the shooter to idle and restarts the count.
 			criminalShooter.SendMessage("Idle", SendMessageOptions.DontRequireReceiver);
 			waitToShoot = 0;

@@ -29,7 +29,7 @@ public class ScoreTable : MonoBehaviour {
 		player = GameObject.Find("Player").transform;
 		SirenObject = GameObject.Find("Siren");
 		SirenObject.SendMessage("SirenStop", SendMessageOptions.DontRequireReceiver);
-		((Component)player).audio.Stop();
+		player.audio.Stop();
 	}
 
 	public virtual IEnumerator Finished () {

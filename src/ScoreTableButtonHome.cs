@@ -9,7 +9,7 @@ public class ScoreTableButtonHome : MonoBehaviour {
 	/// Mouse-up over the GUI texture and OnMouseDown both return to MenuMain.
 	/// </summary>
 	public virtual void Update () {
-		if (Input.GetMouseButtonUp(0)&&((GUIElement)guiTexture).HitTest(Input.mousePosition) ) {
+		if (Input.GetMouseButtonUp(0)&&guiTexture.HitTest(Input.mousePosition) ) {
 			this.audio.Play();
 			UnityEngine.Application.LoadLevel("MenuMain");
 		}

@@ -10,11 +10,11 @@ public class ScoreTableButtonNextLevel : MonoBehaviour {
 	public virtual void Update () {
 		// Spawns the ad and loading background before destroying the parent score table that holds
 		// this button.
-		if (Input.GetMouseButtonUp(0)&&((GUIElement)guiTexture).HitTest(Input.mousePosition) ) {
+		if (Input.GetMouseButtonUp(0)&&guiTexture.HitTest(Input.mousePosition) ) {
 			UnityEngine.Object.Instantiate(ShowAds);
 			this.audio.Play();
 			UnityEngine.Object.Instantiate(BackGroundLoading);
-			UnityEngine.Object.Destroy(((Component)this.transform.parent).gameObject);
+			UnityEngine.Object.Destroy(this.transform.parent.gameObject);
 		}
 	}
 	

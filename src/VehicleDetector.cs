@@ -11,13 +11,13 @@ public class VehicleDetector : MonoBehaviour
 			// Only a vehicle ahead (greater z) slows the parent, which takes that car's speed.
 			if(other.transform.position.z > transform.parent.position.z)
 			{
-				(((Vehicles)transform.parent.GetComponent(typeof(Vehicles)))).speed = (((Vehicles)other.GetComponent(typeof(Vehicles)))).speed;
+				((Vehicles)transform.parent.GetComponent(typeof(Vehicles))).speed = ((Vehicles)other.GetComponent(typeof(Vehicles))).speed;
 			}
 		}
 		// A road block stops the parent outright.
 		if(other.tag == "RoadBlock")
 		{
-			(((Vehicles)transform.parent.GetComponent(typeof(Vehicles)))).speed = 0;
+			((Vehicles)transform.parent.GetComponent(typeof(Vehicles))).speed = 0;
 		}
 	}
 }

@@ -64,7 +64,7 @@ public class VehicleDetectorCriminal : MonoBehaviour
 		}
 		if(other.tag == "RoadBlock")
 		{
-			(((Vehicles)transform.parent.GetComponent(typeof(Vehicles)))).speed = 0;
+			((Vehicles)transform.parent.GetComponent(typeof(Vehicles))).speed = 0;
 		}
 	}
 
