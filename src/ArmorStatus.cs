@@ -30,9 +30,7 @@ public class ArmorStatus : MonoBehaviour {													// the original (public) 
 	}
 	
     public virtual void OnGUI () {
-		bool yes = true;
-		
-        if(Controller.showButtons == yes)
+        if(Controller.showButtons)
 		{
             // The drawn width is SizeX * 2.2, so 70 gives 154 pixels. The bar is shown only while
             // showButtons is true.

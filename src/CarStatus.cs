@@ -22,9 +22,7 @@ public class CarStatus : MonoBehaviour {													// the original (public) cl
 	}
 	
     public virtual void OnGUI () {
-		bool yes = true;
-		
-        if(Controller.showButtons == yes)
+        if(Controller.showButtons)
 		{
             // SizeX is never changed here, so the bar keeps its inspector width. The default 100
             // gives 220 pixels.

@@ -75,11 +75,10 @@ public class CriminalVehicle : MonoBehaviour {
 	}
 
 	public virtual void ExplosionLarge () {
-		bool CanExplode_loc = true;
 		speed = 0;
 		// canExplode makes this run once, so the counter drops by one and only one large explosion
 		// spawns. speed is zeroed on every call.
-		if (canExplode == CanExplode_loc ) {
+		if (canExplode) {
 			GamePlayController.criminal-=1;
 			var clone = (GameObject) Instantiate(explosionLarge);
 			Vector3 clonePosition = clone.transform.position;

@@ -29,8 +29,7 @@ public class FixerController : UnityEngine.MonoBehaviour {
 	}
 	
 	public void OnGUI () {
-		bool w = true;
-		if (Controller.canPlay == w) {
+		if (Controller.canPlay) {
 			UnityEngine.GUI.Box (new UnityEngine.Rect (positionX, positionY, SizeX, SizeY), string.Empty, mainSkin);
 		}
 	}

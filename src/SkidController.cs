@@ -21,9 +21,7 @@ public class SkidController : MonoBehaviour {												// the original (public
 	
     // Update is called once per frame
     public virtual void Update () {
-		bool yes = true;
-
-	    if(Controller.canPlay == yes && PlayerCar.speedShow >= 40)
+	    if(Controller.canPlay && PlayerCar.speedShow >= 40)
 		{
 	        // Tilt is scaled by 40, so an acceleration.y of 0.2 gives 8, past the ±5 threshold
 	        // that starts the skid sound.

@@ -30,9 +30,7 @@ public class TopSpeedStatus : MonoBehaviour {												// the original (public
 	}
 	
     public virtual void OnGUI () {
-		bool yes = true;
-		
-        if(Controller.showButtons == yes)
+        if(Controller.showButtons)
 		{
             // The drawn width is SizeX * 2.2, so car 6 gives 100 * 2.2 = 220 pixels.
             GUI.Box(new Rect(positionX,positionY,SizeX*2.2f,SizeY),string.Empty,mainSkin);

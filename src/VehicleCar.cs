@@ -20,8 +20,6 @@ public class VehicleCar : MonoBehaviour {													// the original (public) c
 	
     //Update is called once per frame
     public virtual void Update () {
-		bool yes = true;
-
 	    // This is the raw velocity magnitude in world units per second. No conversion to miles per
 	    // hour is applied.
 	    mph = rigidbody.velocity.magnitude;													// Miles per hour equals rigidbody velocity.magnitude
@@ -43,7 +41,7 @@ public class VehicleCar : MonoBehaviour {													// the original (public) c
 	    }
 	    // When the brake is on below 2, neither branch runs, so brake torque keeps whatever value
 	    // it had last frame.
-	    if(brake == yes && mph >= 2)														// if bool brake equals yes and miles per hour is greater than or equal to 2
+	    if(brake && mph >= 2)																// if bool brake equals true and miles per hour is greater than or equal to 2
 		{
 	        FrontLeftWheel.brakeTorque = 700;												// Front Wheels get brake torque
 	        FrontRightWheel.brakeTorque = 700;												// Front Wheels get brake torque
