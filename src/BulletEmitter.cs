@@ -102,41 +102,23 @@ public class BulletEmitter : MonoBehaviour
             if ((ammo > 0) && !(this.time <= this.shootingTime))
             {
                 ammo--;
-                GameObject emitted;
-                GameObject emitter;
-                emitted = (GameObject) UnityEngine.Object.Instantiate(this.bullet1);
+                GameObject bullet = (GameObject) UnityEngine.Object.Instantiate(this.bullet1);
 
-                Vector3 bulletPosition = emitted.transform.position;
-                bulletPosition.z = this.transform.position.z;
-                emitted.transform.position = bulletPosition;
-                bulletPosition = emitted.transform.position;
-                bulletPosition.x = this.transform.position.x;
-                emitted.transform.position = bulletPosition;
-                bulletPosition = emitted.transform.position;
-                bulletPosition.y = this.transform.position.y;
-                emitted.transform.position = bulletPosition;
+                bullet.transform.position = this.transform.position;
 
-                emitted.transform.rotation = this.transform.rotation;
+                bullet.transform.rotation = this.transform.rotation;
 
                 // The int Range excludes its upper bound, so this picks index 0, 1 or 2.
                 // bulletFlare needs at least three entries.
-                emitter = (GameObject) UnityEngine.Object.Instantiate(this.bulletFlare[UnityEngine.Random.Range(0, 3)]);
+                GameObject flare = (GameObject) UnityEngine.Object.Instantiate(this.bulletFlare[UnityEngine.Random.Range(0, 3)]);
                 // Parenting keeps the flare on the gun during its short life.
-                emitter.transform.parent = this.transform;
+                flare.transform.parent = this.transform;
 
-                Vector3 flarePosition = emitter.transform.position;
-                flarePosition.z = this.transform.position.z;
-                emitter.transform.position = flarePosition;
-                flarePosition = emitter.transform.position;
-                flarePosition.x = this.transform.position.x;
-                emitter.transform.position = flarePosition;
-                flarePosition = emitter.transform.position;
-                flarePosition.y = this.transform.position.y;
-                emitter.transform.position = flarePosition;
+                flare.transform.position = this.transform.position;
 
-                Vector3 flareRotation = emitter.transform.localEulerAngles;
+                Vector3 flareRotation = flare.transform.localEulerAngles;
                 flareRotation.y = 0f;
-                emitter.transform.localEulerAngles = flareRotation;
+                flare.transform.localEulerAngles = flareRotation;
                 this.time = 0f;
             }
             if (ammo == 0)

@@ -19,110 +19,74 @@ public class ButtonBuy : UnityEngine.MonoBehaviour {
 		// flags other than 0 or 1 leave the button where it is.
 		if (Controller.player == 1) {
 			if (Controller.item01 == 1) {
-				int openX = positionOpen;
 				UnityEngine.Vector3 pos = transform.position;
-				float newX;
-				pos.x = newX = openX;
-				UnityEngine.Vector3 newPos;
-				transform.position = newPos = pos;
+				pos.x = positionOpen;
+				transform.position = pos;
 			}
 			if (Controller.item01 == 0) {
-				float lockedX = positionLocked;
 				UnityEngine.Vector3 pos = transform.position;
-				float newX;
-				pos.x = newX = lockedX;
-				UnityEngine.Vector3 newPos;
-				transform.position = newPos = pos;
+				pos.x = positionLocked;
+				transform.position = pos;
 			}
 		}
 		if (Controller.player == 2) {
 			if (Controller.item02 == 1) {
-				int openX = positionOpen;
 				UnityEngine.Vector3 pos = transform.position;
-				float newX;
-				pos.x = newX = openX;
-				UnityEngine.Vector3 newPos;
-				transform.position = newPos = pos;
+				pos.x = positionOpen;
+				transform.position = pos;
 			}
 			if (Controller.item02 == 0) {
-				float lockedX = positionLocked;
 				UnityEngine.Vector3 pos = transform.position;
-				float newX;
-				pos.x = newX = lockedX;
-				UnityEngine.Vector3 newPos;
-				transform.position = newPos = pos;
+				pos.x = positionLocked;
+				transform.position = pos;
 			}
 		}
 		if (Controller.player == 3) {
 			if (Controller.item03 == 1) {
-				int openX = positionOpen;
 				UnityEngine.Vector3 pos = transform.position;
-				float newX;
-				pos.x = newX = openX;
-				UnityEngine.Vector3 newPos;
-				transform.position = newPos = pos;
+				pos.x = positionOpen;
+				transform.position = pos;
 			}
 			if (Controller.item03 == 0) {
-				float lockedX = positionLocked;
 				UnityEngine.Vector3 pos = transform.position;
-				float newX;
-				pos.x = newX = lockedX;
-				UnityEngine.Vector3 newPos;
-				transform.position = newPos = pos;
+				pos.x = positionLocked;
+				transform.position = pos;
 			}
 		}
 		if (Controller.player == 4) {
 			if (Controller.item04 == 1) {
-				int openX = positionOpen;
 				UnityEngine.Vector3 pos = transform.position;
-				float newX;
-				pos.x = newX = openX;
-				UnityEngine.Vector3 newPos;
-				transform.position = newPos = pos;
+				pos.x = positionOpen;
+				transform.position = pos;
 			}
 			if (Controller.item04 == 0) {
-				float lockedX = positionLocked;
 				UnityEngine.Vector3 pos = transform.position;
-				float newX;
-				pos.x = newX = lockedX;
-				UnityEngine.Vector3 newPos;
-				transform.position = newPos = pos;
+				pos.x = positionLocked;
+				transform.position = pos;
 			}
 		}
 		if (Controller.player == 5) {
 			if (Controller.item05 == 1) {
-				int openX = positionOpen;
 				UnityEngine.Vector3 pos = transform.position;
-				float newX;
-				pos.x = newX = openX;
-				UnityEngine.Vector3 newPos;
-				transform.position = newPos = pos;
+				pos.x = positionOpen;
+				transform.position = pos;
 			}
 			if (Controller.item05 == 0) {
-				float lockedX = positionLocked;
 				UnityEngine.Vector3 pos = transform.position;
-				float newX;
-				pos.x = newX = lockedX;
-				UnityEngine.Vector3 newPos;
-				transform.position = newPos = pos;
+				pos.x = positionLocked;
+				transform.position = pos;
 			}
 		}
 		if (Controller.player == 6) {
 			if (Controller.item06 == 1) {
-				int openX = positionOpen;
 				UnityEngine.Vector3 pos = transform.position;
-				float newX;
-				pos.x = newX = openX;
-				UnityEngine.Vector3 newPos;
-				transform.position = newPos = pos;
+				pos.x = positionOpen;
+				transform.position = pos;
 			}
 			if (Controller.item06 == 0) {
-				float lockedX = positionLocked;
 				UnityEngine.Vector3 pos = transform.position;
-				float newX;
-				pos.x = newX = lockedX;
-				UnityEngine.Vector3 newPos;
-				transform.position = newPos = pos;
+				pos.x = positionLocked;
+				transform.position = pos;
 			}
 		}
 		// Mouse release over the texture; OnMouseDown repeats the same purchase steps.

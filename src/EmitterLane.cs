@@ -23,8 +23,9 @@ public class EmitterLane : MonoBehaviour {													// the original (public) 
     // Update is called once per frame
     public virtual void Update () {
 	    // The lane follows the player, staying distanceAhead units ahead along z.
-	    float tZPositionPlayer = player.transform.position.z + distanceAhead;
-		{Vector3 _ = transform.position;_.z=tZPositionPlayer;transform.position=_;};
+		Vector3 position = transform.position;
+		position.z = player.transform.position.z + distanceAhead;
+		transform.position = position;
 	}
 	
 	// Coroutine
@@ -50,18 +51,17 @@ public class EmitterLane : MonoBehaviour {													// the original (public) 
 	
     // Function
     public virtual void Restart02() {
-		bool yes = true;
-
         // Range(0,10) gives 0 to 9, so "<= 4" is a 5-in-10 chance. At most 3 vehicles are counted
         // at a time.
-        if(Controller.canPlay == yes && PlayerCar.speedShow > 50 && UnityEngine.Random.Range(0,10) <= 4 && Controller.vehicles < 3)
+        if(Controller.canPlay && PlayerCar.speedShow > 50 && UnityEngine.Random.Range(0,10) <= 4 && Controller.vehicles < 3)
 		{
 		    Controller.vehicles += 1;
 			// The vehicles array needs at least 13 entries, since the index runs from 0 to 12.
 			GameObject clone = (GameObject)Instantiate(vehicles[UnityEngine.Random.Range(0,13)]);
-		    float tStartXPosition = transform.position.x;
-	        {Vector3 _ = clone.transform.position;_.x=tStartXPosition;clone.transform.position=_;};
-		    {Vector3 _ = clone.transform.position;_.z=transform.position.z;clone.transform.position=_;};
+		    Vector3 clonePosition = clone.transform.position;
+		    clonePosition.x = transform.position.x;
+		    clonePosition.z = transform.position.z;
+		    clone.transform.position = clonePosition;
         }
 	    // Restart02 and Restart01 call each other, giving one spawn attempt per interval for as
 	    // long as this object lives.

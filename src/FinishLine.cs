@@ -16,14 +16,13 @@ public class FinishLine : MonoBehaviour {
 	/// finished.
 	/// </summary>
 	public virtual void OnTriggerEnter ( Collider other  ) {
-		GameObject clone = default(GameObject);
 		if (other.tag=="Player" ) {
 			accelerationScore.SendMessage("AccelerationEnd", SendMessageOptions.DontRequireReceiver);
 			other.SendMessage("Finished", SendMessageOptions.DontRequireReceiver);
 			// The shared flag ensures only one score table is created per run.
 			if (! GamePlayController.scoreTable ) {
 				GamePlayController.scoreTable = true;
-				clone = (GameObject) Instantiate(scoreTable);
+				GameObject clone = (GameObject) Instantiate(scoreTable);
 				clone.SendMessage("Finished", SendMessageOptions.DontRequireReceiver);
 			}
 		}

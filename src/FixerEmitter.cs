@@ -17,19 +17,10 @@ public class FixerEmitter : UnityEngine.MonoBehaviour {
 	
 	public void Emitter () {
 		UnityEngine.GameObject instance = (UnityEngine.GameObject) UnityEngine.Object.Instantiate (fixer);
-		UnityEngine.Vector3 pos;
-		float spawnX;
 		// Only x and z come from the emitter; y stays as the prefab had it.
-		spawnX = transform.position.x;
-		pos = instance.transform.position;
-		float assignedX;
-		pos.x = assignedX = spawnX;
-		instance.transform.position = pos;
-		float spawnZ;
-		spawnZ = transform.position.z;
-		pos = instance.transform.position;
-		float assignedZ;
-		pos.z = assignedZ = spawnZ;
+		UnityEngine.Vector3 pos = instance.transform.position;
+		pos.x = transform.position.x;
+		pos.z = transform.position.z;
 		instance.transform.position = pos;
 		StartCoroutine (Start ());
 	}

@@ -14,9 +14,7 @@ public class FlipCar : MonoBehaviour
 		if(other.tag == "Vehicle")
 		{
 			var startRotation = other.transform.eulerAngles;
-			var newYValue = 180;
-			
-			startRotation.y = newYValue;
+			startRotation.y = 180;
 			other.transform.eulerAngles = startRotation;
 		}
 	}

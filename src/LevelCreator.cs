@@ -21,8 +21,9 @@ public class LevelCreator : MonoBehaviour {													// the original (public)
 		{
 			GameObject clone = (GameObject)Instantiate(level01);
 			// The next section is placed 86 units past Controller.levelPosition.
-			int tZ = Controller.levelPosition + 86;
-			{Vector3 _ = clone.transform.position;_.z=tZ;clone.transform.position=_;};
+			Vector3 clonePosition = clone.transform.position;
+			clonePosition.z = Controller.levelPosition + 86;
+			clone.transform.position = clonePosition;
 			
 			// Destroying the trigger ensures only one section spawns per pass.
 			GameObject.Destroy(gameObject);

@@ -24,8 +24,9 @@ public class ObjectsEmitter : MonoBehaviour {												// the original (public
 		
 		// The emitter starts at the current xPosition, which is the inspector value on the first
 		// run.
-		float tStartXPosition = xPosition;
-		{Vector3 _ = transform.position;_.x=tStartXPosition;transform.position=_;};
+		Vector3 position = transform.position;
+		position.x = xPosition;
+		transform.position = position;
 
 		// Start, Emitt01 and Emitt02 call each other in a loop, spawning one object per interval
 		// for as long as this object lives.
@@ -50,15 +51,15 @@ public class ObjectsEmitter : MonoBehaviour {												// the original (public
 		// objectsQty must not exceed objects.Length. The index runs from 0 to objectsQty - 1.
 		GameObject clone = (GameObject)Instantiate(objects[UnityEngine.Random.Range(0, objectsQty)]);
 		
-		float tStartXPosition = xPosition;
-		{Vector3 _ = transform.position;_.x=tStartXPosition;transform.position=_;};
+		Vector3 position = transform.position;
+		position.x = xPosition;
+		transform.position = position;
 		
-		float tPositionX01 = transform.position.x;
-		{Vector3 _ = clone.transform.position;_.x=tPositionX01;clone.transform.position=_;};
-		
+		Vector3 clonePosition = clone.transform.position;
+		clonePosition.x = transform.position.x;
 		// Objects are placed 40 units ahead of the player along z.
-		float tZ01 = player.transform.position.z + 40;
-		{Vector3 _ = clone.transform.position;_.z=tZ01;clone.transform.position=_;};
+		clonePosition.z = player.transform.position.z + 40;
+		clone.transform.position = clonePosition;
 		
 		StartCoroutine_Auto(Emitt02());
     }
@@ -78,14 +79,14 @@ public class ObjectsEmitter : MonoBehaviour {												// the original (public
 		
 		GameObject clone = (GameObject)Instantiate(objects[UnityEngine.Random.Range(0, objectsQty)]);
 		
-		float tStartXPosition = xPosition;
-		{Vector3 _ = transform.position;_.x=tStartXPosition;transform.position=_;};
+		Vector3 position = transform.position;
+		position.x = xPosition;
+		transform.position = position;
 		
-		float tPositionX01 = transform.position.x;
-		{Vector3 _ = clone.transform.position;_.x=tPositionX01;clone.transform.position=_;};
-		
-		float tZ01 = player.transform.position.z + 40;
-		{Vector3 _ = clone.transform.position;_.z=tZ01;clone.transform.position=_;};
+		Vector3 clonePosition = clone.transform.position;
+		clonePosition.x = transform.position.x;
+		clonePosition.z = player.transform.position.z + 40;
+		clone.transform.position = clonePosition;
 		
 		// Calling Start again re-finds the player and begins the next Emitt01.
 		Start();

@@ -20,10 +20,10 @@ public class UniversalEmitterHolder3Lanes : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var aux3 = transform.position;
+		var pos = transform.position;
 		// Only z follows the player; x stays at the lane last picked.
-		aux3.z = (player.transform.position.z + DistanceAhead);
-		transform.position = aux3;
+		pos.z = player.transform.position.z + DistanceAhead;
+		transform.position = pos;
 	}
 
 	public virtual IEnumerator Restart()
@@ -32,24 +32,21 @@ public class UniversalEmitterHolder3Lanes : MonoBehaviour
 		var xRange = UnityEngine.Random.Range(1, 4);
 		if (xRange == 1)
 		{
-			var aux1 = position01;
-			var aux2 = transform.position;
-			aux2.x = aux1;
-			transform.position = aux2;
+			var pos = transform.position;
+			pos.x = position01;
+			transform.position = pos;
 		}
 		if (xRange == 2)
 		{
-			var aux3 = position02;
-			var aux4 = transform.position;
-			aux4.x = aux3;
-			transform.position = aux4;
+			var pos = transform.position;
+			pos.x = position02;
+			transform.position = pos;
 		}
 		if (xRange == 3)
 		{
-			var aux5 = position03;
-			var aux6 = transform.position;
-			aux6.x = aux5;
-			transform.position = aux6;
+			var pos = transform.position;
+			pos.x = position03;
+			transform.position = pos;
 		}
 		// Calling Start again looks up the player and starts a new Restart, so the lane is
 		// re-rolled every 0.1 seconds.

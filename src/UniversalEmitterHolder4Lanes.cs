@@ -21,10 +21,10 @@ public class UniversalEmitterHolder4Lanes : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var aux1 = transform.position;
+		var pos = transform.position;
 		// The holder stays DistanceAhead units ahead of the player on z, whatever lane it is in.
-		aux1.z = (player.transform.position.z + DistanceAhead);
-		transform.position = aux1;
+		pos.z = player.transform.position.z + DistanceAhead;
+		transform.position = pos;
 	}
 
 	public virtual IEnumerator Restart()
@@ -33,31 +33,27 @@ public class UniversalEmitterHolder4Lanes : MonoBehaviour
 		var xRange = UnityEngine.Random.Range(1, 5);
 		if (xRange == 1)
 		{
-			var aux3 = position01;
-			var aux4 = transform.position;
-			aux4.x = aux3;
-			transform.position = aux4;
+			var pos = transform.position;
+			pos.x = position01;
+			transform.position = pos;
 		}
 		if (xRange == 2)
 		{
-			var aux5 = position02;
-			var aux6 = transform.position;
-			aux6.x = aux5;
-			transform.position = aux6;
+			var pos = transform.position;
+			pos.x = position02;
+			transform.position = pos;
 		}
 		if (xRange == 3)
 		{
-			var aux7 = position03;
-			var aux8 = transform.position;
-			aux8.x = aux7;
-			transform.position = aux8;
+			var pos = transform.position;
+			pos.x = position03;
+			transform.position = pos;
 		}
 		if (xRange == 4)
 		{
-			var aux9 = position04;
-			var aux10 = transform.position;
-			aux10.x = aux9;
-			transform.position = aux10;
+			var pos = transform.position;
+			pos.x = position04;
+			transform.position = pos;
 		}
 		// Start restarts this coroutine, so a new lane is picked every 0.1 seconds for as long as
 		// the object lives.

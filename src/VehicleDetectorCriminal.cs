@@ -74,35 +74,30 @@ public class VehicleDetectorCriminal : MonoBehaviour
 		// reaches position02. The body yaws -5 or +5 degrees while moving and 0 once settled.
 		if(position == 1 && !(transform.parent.position.x <= position01))
 		{
-			var aux1 = transform.parent.position.x - turningSpeed * Time.deltaTime;
-			var aux2 = transform.parent.position;
-			aux2.x = aux1;
-			transform.parent.position = aux2;
-			var aux4 = -5;
-			var aux3 = CriminalCarHolder.transform.eulerAngles;
-			aux3.y = aux4;
-			CriminalCarHolder.transform.eulerAngles = aux3;
+			var pos = transform.parent.position;
+			pos.x = transform.parent.position.x - turningSpeed * Time.deltaTime;
+			transform.parent.position = pos;
+			var angles = CriminalCarHolder.transform.eulerAngles;
+			angles.y = -5;
+			CriminalCarHolder.transform.eulerAngles = angles;
 			// Returning here keeps the else branch below from resetting the yaw to 0 in the same
 			// frame.
 			return;
 		}
 		if(position == 2 && !(transform.parent.position.x >= position02))
 		{
-			var aux5 = transform.parent.position.x + turningSpeed * Time.deltaTime;
-			var aux6 = transform.parent.position;
-			aux6.x = aux5;
-			transform.parent.position = aux6;
-			var aux8 = 5;
-			var aux7 = CriminalCarHolder.transform.eulerAngles;
-			aux7.y = aux8;
-			CriminalCarHolder.transform.eulerAngles = aux7;
+			var pos = transform.parent.position;
+			pos.x = transform.parent.position.x + turningSpeed * Time.deltaTime;
+			transform.parent.position = pos;
+			var angles = CriminalCarHolder.transform.eulerAngles;
+			angles.y = 5;
+			CriminalCarHolder.transform.eulerAngles = angles;
 		}
 		else
 		{
-			var aux9 = 0;
-			var aux10 = CriminalCarHolder.transform.eulerAngles;
-			aux10.y = aux9;
-			CriminalCarHolder.transform.eulerAngles = aux10;
+			var angles = CriminalCarHolder.transform.eulerAngles;
+			angles.y = 0;
+			CriminalCarHolder.transform.eulerAngles = angles;
 		}
 	}
 }

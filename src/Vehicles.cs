@@ -28,17 +28,15 @@ public class Vehicles : MonoBehaviour
 		var positionRandom = UnityEngine.Random.Range(1, 3);
 		if(positionRandom == 2)
 		{
-			var aux2 = transform.position.x - 0.06f;
-			var aux3 = transform.position;
-			aux3.x = aux2;
-			transform.position = aux3;
+			var pos = transform.position;
+			pos.x = transform.position.x - 0.06f;
+			transform.position = pos;
 		}
 		else if(positionRandom == 3)
 		{
-			var aux4 = transform.position.x + 0.06f;
-			var aux5 = transform.position;
-			aux5.x = aux4;
-			transform.position = aux5;
+			var pos = transform.position;
+			pos.x = transform.position.x + 0.06f;
+			transform.position = pos;
 		}
 		position = UnityEngine.Random.Range(1, 3);
 		// An x above 0.047 counts as the right pair of lanes (34), otherwise the left pair (12).
@@ -88,20 +86,18 @@ public class Vehicles : MonoBehaviour
 		{
 			if(!(transform.position.x <= position01))
 			{
-				var aux2 = transform.position.x - turningSpeed * Time.deltaTime;
-				var aux3 = transform.position;
-				aux3.x = aux2;
-				transform.position = aux3;
+				var pos = transform.position;
+				pos.x = transform.position.x - turningSpeed * Time.deltaTime;
+				transform.position = pos;
 			}
 		}
 		else if(lanes == 34 && position == 2)
 		{
 			if(!(transform.position.x >= position02))
 			{
-				var aux4 = transform.position.x + turningSpeed * Time.deltaTime;
-				var aux5 = transform.position;
-				aux5.x = aux4;
-				transform.position = aux5;
+				var pos = transform.position;
+				pos.x = transform.position.x + turningSpeed * Time.deltaTime;
+				transform.position = pos;
 			}
 		}
 		// Cars more than 1 unit behind or 34 units ahead of the player are destroyed.
@@ -120,15 +116,11 @@ public class Vehicles : MonoBehaviour
 	/// </summary>
 	public virtual void ExplosionSmall()
 	{
-		var aux2 = ((GameObject)UnityEngine.Object.Instantiate(explosionSmall));
-		var aux3 = transform.position.x;
-		var aux4 = aux2.transform.position;
-		aux4.x = aux3;
-		aux2.transform.position = aux4;
-		var aux5 = transform.position.z;
-		var aux6 = aux2.transform.position;
-		aux6.z = aux5;
-		aux2.transform.position = aux6;
+		var clone = (GameObject)UnityEngine.Object.Instantiate(explosionSmall);
+		var clonePosition = clone.transform.position;
+		clonePosition.x = transform.position.x;
+		clonePosition.z = transform.position.z;
+		clone.transform.position = clonePosition;
 	}
 
 	public virtual void ExplosionLarge()
@@ -137,15 +129,11 @@ public class Vehicles : MonoBehaviour
 		speed = 0;
 		if(canExplode == true)
 		{
-			var aux2 = ((GameObject)UnityEngine.Object.Instantiate(explosionLarge));
-			var aux3 = transform.position.x;
-			var aux4 = aux2.transform.position;
-			aux4.x = aux3;
-			aux2.transform.position = aux4;
-			var aux5 = transform.position.z;
-			var aux6 = aux2.transform.position;
-			aux6.z = aux5;
-			aux2.transform.position = aux6;
+			var clone = (GameObject)UnityEngine.Object.Instantiate(explosionLarge);
+			var clonePosition = clone.transform.position;
+			clonePosition.x = transform.position.x;
+			clonePosition.z = transform.position.z;
+			clone.transform.position = clonePosition;
 			canExplode = false;
 		}
 	}

@@ -18,17 +18,15 @@ public class VehiclesEmitterHolder : MonoBehaviour
 		xRange = UnityEngine.Random.Range(1, 3);
 		if(xRange == 1)
 		{
-			var aux1 = position01;
-			var aux2 = transform.position;
-			aux2.x = aux1;
-			transform.position = aux2;
+			var pos = transform.position;
+			pos.x = position01;
+			transform.position = pos;
 		}
 		if(xRange == 2)
 		{
-			var aux3 = position02;
-			var aux4 = transform.position;
-			aux4.x = aux3;
-			transform.position = aux4;
+			var pos = transform.position;
+			pos.x = position02;
+			transform.position = pos;
 		}
 		// Start restarts this coroutine, re-rolling x every 0.1 seconds. Unlike the lane holders,
 		// z is never moved here.
