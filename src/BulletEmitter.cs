@@ -29,9 +29,9 @@ public class BulletEmitter : MonoBehaviour
 
     public BulletEmitter()
     {
-        this.ammoWeapon01 = 0x1e;
-        this.ammoWeapon02 = 0x1e;
-        this.ammoWeapon03 = 0x1e;
+        this.ammoWeapon01 = 30;
+        this.ammoWeapon02 = 30;
+        this.ammoWeapon03 = 30;
         this.shootingTime = 6f;
         this.shootingTimeWeapon01 = 6f;
         this.shootingTimeWeapon02 = 6f;
