@@ -20,7 +20,7 @@ public class CrashDetectorCriminal : MonoBehaviour {
 			Vector3 parentPosition = this.transform.parent.position;
 			// The push is scaled by frame time, so contact moves the parent 20 units along x per
 			// second whatever the frame rate.
-			parentPosition.x = this.transform.parent.position.x+20*Time.deltaTime; // severidade da colis√£o
+			parentPosition.x = this.transform.parent.position.x+20*Time.deltaTime; // severidade da colisão
 			this.transform.parent.position = parentPosition;
 		}
 		if (other.tag=="RoadBlock" ) {

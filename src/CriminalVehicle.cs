@@ -10,7 +10,7 @@ public class CriminalVehicle : MonoBehaviour {
 	public bool canExplode;
 	public GameObject explosionSmall;
 	public GameObject explosionLarge;
-	public bool exploded;//impede la√ßo explos√£o
+	public bool exploded;//impede laço explosão
 	public CriminalVehicle () {
 		speed = 4.0f;
 		life = 10;
