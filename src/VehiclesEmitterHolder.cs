@@ -1,5 +1,6 @@
 using UnityEngine;
-using System.Collections;[System.Serializable]
+using System.Collections;
+[System.Serializable]
 public class VehiclesEmitterHolder : MonoBehaviour
 {
 	public Transform player;
